@@ -3,7 +3,6 @@ using System.Data;
 
 using Bralerio.Shared.CommonLibrary;
 using Bralerio.Shared.DataAccess;
-using Bralerio.Shared.Report;
 using Bralerio.AppServices.IBridge.VMGold;
 using Bralerio.AppServices.BusinessLogic.VMGold.MF;
 
