@@ -34,7 +34,7 @@ namespace Bralerio.AppServices.Tests
             Assert.True(bridge.SaveMasterDetail(master, detailData));
             Assert.False(master.IsNull("ApplicationACKID"));
             Assert.All(details.Rows.Cast<DataRow>(), row => Assert.Equal(master["ApplicationACKID"], row["ApplicationACKID"]));
-            Assert.Equal(3, details.Rows.Cast<DataRow>().Select(row => row["AckDetaID"]).Distinct().Count());
+            Assert.Equal(3, Values(details, "AckDetaID").Distinct().Count());
 
             master["InveName"] = "Edited";
             details.Rows[0]["Amount"] = 99.5;
@@ -86,8 +86,8 @@ namespace Bralerio.AppServices.Tests
             object[] keys = new[] { "C", "A", "B" }.Select(tag => SaveNew(bridge, tag, 0).Master["AMCID"]).ToArray();
 
             Assert.Equal(new object[] { "AAMCName", "BAMCName", "CAMCName" },
-                bridge.GetMasterKeyData("AMCName").Rows.Cast<DataRow>().Select(row => row["AMCName"]));
-            Assert.Equal(keys, bridge.GetMasterKeyData("").Rows.Cast<DataRow>().Select(row => row["AMCID"]));
+                Values(bridge.GetMasterKeyData("AMCName"), "AMCName"));
+            Assert.Equal(keys, Values(bridge.GetMasterKeyData(""), "AMCID"));
             Assert.Throws<IndexOutOfRangeException>(() => bridge.GetMasterKeyData("NoSuchColumn"));
         }
 
@@ -111,7 +111,7 @@ namespace Bralerio.AppServices.Tests
             payables.SaveMasterDetail(null, rows.DataSet);
 
             Assert.True(payables.DeleteMasterDetail(new DBParameters { { "SubBrokerID", 7 } }));
-            Assert.Equal(new object[] { 8L }, payables.GetDetailData(new DBParameters()).Tables[0].Rows.Cast<DataRow>().Select(row => row["SubBrokerID"]));
+            Assert.Equal(new object[] { 8L }, Values(payables.GetDetailData(new DBParameters()).Tables[0], "SubBrokerID"));
         }
 
         [Fact]
@@ -123,14 +123,14 @@ namespace Bralerio.AppServices.Tests
             object keyB = SaveNew(sips, "B", 2).Master["SIPID"];
 
             Assert.Equal(2, sips.GetLookUpViewData(null).Tables[0].Rows.Count);
-            Assert.Equal(keyA, sips.GetLookUpViewData(new DBParameters { { "InveName", "AInveName" } }).Tables[0].Rows.Cast<DataRow>().Single()["SIPID"]);
+            Assert.Equal(keyA, Values(sips.GetLookUpViewData(new DBParameters { { "InveName", "AInveName" } }).Tables[0], "SIPID").Single());
             Assert.Equal(keyB, sips.GetMasterRow(new DBParameters { { "InveName", "BInveName" }, { "SchemeName", "BSchemeName" } })["SIPID"]);
             Assert.Null(sips.GetMasterRow(new DBParameters { { "InveName", "BInveName" }, { "SchemeName", "ASchemeName" } }));
-            Assert.Equal("A1ChequeNumb", sips.GetDetailData(new DBParameters { { "SIPID", keyA }, { "ChequeNumb", "A1ChequeNumb" } }).Tables[0].Rows.Cast<DataRow>().Single()["ChequeNumb"]);
+            Assert.Equal("A1ChequeNumb", Values(sips.GetDetailData(new DBParameters { { "SIPID", keyA }, { "ChequeNumb", "A1ChequeNumb" } }).Tables[0], "ChequeNumb").Single());
 
             IDEMasterDetailBridge contacts = new PrincipalBrokerBranchContactBridge(dataLib);
             object branID = SaveNew(contacts, "C", 2).Master["BranID"];
-            Assert.Equal("C0ContName", contacts.GetDetailData(new ProcessParameters { { "BranID", branID }, { "Phone", "C0Phone" } }).Tables[0].Rows.Cast<DataRow>().Single()["ContName"]);
+            Assert.Equal("C0ContName", Values(contacts.GetDetailData(new ProcessParameters { { "BranID", branID }, { "Phone", "C0Phone" } }).Tables[0], "ContName").Single());
         }
     }
 }

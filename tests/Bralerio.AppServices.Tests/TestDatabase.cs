@@ -71,5 +71,10 @@ namespace Bralerio.AppServices.Tests
         {
             return table.Rows.Cast<DataRow>().Select(row => row.ItemArray).ToArray();
         }
+
+        internal static object[] Values(DataTable table, string column)
+        {
+            return table.Rows.Cast<DataRow>().Select(row => row[column]).ToArray();
+        }
     }
 }
