@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Bralerio.AppServices.IBridge.VMGold;
 using Bralerio.AppServices.MediatorBridge.VMGold.MF;
@@ -86,7 +87,16 @@ namespace Bralerio.AppServices.Tests
             SubBrokCateEligBridge bridge = new SubBrokCateEligBridge(dataLib);
 
             Assert.Equal(new[] { "Gold 200", "Silver 50" }, Eligibility(bridge.GetDetailData("2024-12-31")));
-            Assert.Equal(new[] { "Gold 200", "Silver 50" }, Eligibility(bridge.GetDetailData(new DateTime(2024, 6, 1))));
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+            try
+            {
+                Assert.Equal(new[] { "Gold 200", "Silver 50" }, Eligibility(bridge.GetDetailData(new DateTime(2024, 6, 1))));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
             Assert.Empty(Eligibility(bridge.GetDetailData("2023-12-31")));
         }
 

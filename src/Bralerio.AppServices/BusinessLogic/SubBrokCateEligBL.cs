@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using Bralerio.Shared;
 using Bralerio.Shared.DataAccess;
 
@@ -33,7 +34,7 @@ namespace Bralerio.AppServices.BusinessLogic.VMGold.MF
         public DataSet GetDetailData(object wefdate)
         {
             DBParameters parameters = new DBParameters();
-            parameters.Add("WEFDate", wefdate is DateTime ? ((DateTime)wefdate).ToString("yyyy-MM-dd") : wefdate);
+            parameters.Add("WEFDate", wefdate is DateTime ? ((DateTime)wefdate).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : wefdate);
             return dataLib.FillDataSet("SELECT * FROM SubBrokCateElig elig WHERE elig.WEFDate = (SELECT MAX(latest.WEFDate) FROM SubBrokCateElig latest"
                 + " WHERE latest.Category = elig.Category AND latest.WEFDate <= @WEFDate)", parameters, "SubBrokCateElig");
         }
