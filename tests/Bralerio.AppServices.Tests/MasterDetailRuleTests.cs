@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using Bralerio.AppServices.IBridge.VMGold;
 using Bralerio.AppServices.MediatorBridge.VMGold.MF;
@@ -66,6 +67,24 @@ namespace Bralerio.AppServices.Tests
 
             Assert.Empty(bridge.GetMasterKeyData("AMCName").Rows);
             Assert.Equal(0L, dataLib.ExecuteScalar("SELECT COUNT(*) FROM AMCBranch", null));
+        }
+
+        [Fact]
+        public void SaveOnALockedDatabaseThrowsAndTheReadsAfterItWork()
+        {
+            string file = Path.Combine(AppContext.BaseDirectory, "vmgold-" + Guid.NewGuid().ToString("N") + ".db");
+            DataLib otherScreen = NewDataLib(file);
+            IDEMasterDetailBridge bridge = new AMCBridge(NewDataLib(file + ";Default Timeout=1"));
+            DataRow master = bridge.GetMasterRow(null);
+            Fill(master, "M", "AMCID");
+
+            otherScreen.BeginTransaction();
+            Assert.Throws<SqliteException>(() => bridge.SaveMasterDetail(master, null));
+            otherScreen.RollbackTransaction();
+
+            Assert.Null(bridge.GetMasterRow(1L));
+            Assert.Empty(bridge.GetMasterKeyData("").Rows);
+            Assert.True(bridge.SaveMasterDetail(master, null));
         }
 
         [Fact]

@@ -13,9 +13,9 @@ namespace Bralerio.AppServices.Tests
     /// </summary>
     internal static class TestDatabase
     {
-        internal static DataLib NewDataLib()
+        internal static DataLib NewDataLib(string file = null)
         {
-            string file = Path.Combine(AppContext.BaseDirectory, "vmgold-" + Guid.NewGuid().ToString("N") + ".db");
+            file = file ?? Path.Combine(AppContext.BaseDirectory, "vmgold-" + Guid.NewGuid().ToString("N") + ".db");
             DataLib dataLib = new DataLib("Data Source=" + file);
             dataLib.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "VMGold.sql")), null);
             return dataLib;

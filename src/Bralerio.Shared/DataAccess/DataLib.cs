@@ -77,8 +77,17 @@ namespace Bralerio.Shared.DataAccess
         public void BeginTransaction()
         {
             transConnection = new SqliteConnection(connectionString);
-            transConnection.Open();
-            transaction = transConnection.BeginTransaction();
+            try
+            {
+                transConnection.Open();
+                transaction = transConnection.BeginTransaction();
+            }
+            catch
+            {
+                transConnection.Dispose();
+                transConnection = null;
+                throw;
+            }
         }
 
         /// <summary>
