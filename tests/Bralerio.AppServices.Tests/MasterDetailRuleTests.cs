@@ -81,8 +81,20 @@ namespace Bralerio.AppServices.Tests
             otherScreen.BeginTransaction();
             Assert.Throws<SqliteException>(() => bridge.SaveMasterDetail(master, null));
             otherScreen.RollbackTransaction();
-
             Assert.Null(bridge.GetMasterRow(1L));
+
+            using (SqliteConnection reader = new SqliteConnection("Data Source=" + file))
+            {
+                reader.Open();
+                using (SqliteTransaction reading = reader.BeginTransaction(true))
+                {
+                    SqliteCommand count = reader.CreateCommand();
+                    count.Transaction = reading;
+                    count.CommandText = "SELECT COUNT(*) FROM AMC";
+                    count.ExecuteScalar();
+                    Assert.Throws<SqliteException>(() => bridge.SaveMasterDetail(master, null));
+                }
+            }
             Assert.Empty(bridge.GetMasterKeyData("").Rows);
             Assert.True(bridge.SaveMasterDetail(master, null));
         }

@@ -91,21 +91,18 @@ namespace Bralerio.Shared.DataAccess
         }
 
         /// <summary>
-        /// Commits the open transaction.
+        /// Commits the open transaction; when the commit fails, the transaction stays open for RollbackTransaction.
         /// </summary>
         public void CommitTransaction()
         {
             try
             {
                 transaction.Commit();
+                CloseTransaction();
             }
             catch
             {
                 throw;
-            }
-            finally
-            {
-                CloseTransaction();
             }
         }
 
