@@ -77,7 +77,6 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <returns>DataRow</returns>
         public DataRow GetMasterRow()
         {
-            DataTable dtCommissionMaster = null;
             try
             {
                 if (commissionNewRow == null)
@@ -87,8 +86,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    dtCommissionMaster = commissionNewRow.Table;
-                    commissionNewRow = dtCommissionMaster.NewRow();
+                    commissionNewRow = commissionNewRow.Table.NewRow();
                 }
                 return commissionNewRow;
             }

@@ -71,8 +71,6 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
         public DataRow GetMasterRow()
         {
-            DataTable newTable = null;
-
             try
             {
                 CreateBLInstance();

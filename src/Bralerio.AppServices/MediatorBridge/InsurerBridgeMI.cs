@@ -65,7 +65,6 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
         public DataRow GetMasterRow()
         {
-            DataTable newTable = null;
             try
             {
                 if (insurerNewRow == null)
@@ -75,8 +74,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    newTable = insurerNewRow.Table;
-                    insurerNewRow = newTable.NewRow();
+                    insurerNewRow = insurerNewRow.Table.NewRow();
                 }
                 return insurerNewRow;
             }

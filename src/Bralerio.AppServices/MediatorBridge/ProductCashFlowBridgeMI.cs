@@ -83,8 +83,6 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <returns>DataRow</returns>
         public DataRow GetMasterRow()
         {
-            DataTable dataTable = null;
-
             try
             {
                 if (productCashFlowNewRow == null)
@@ -94,8 +92,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
                 }
                 else
                 {
-                    dataTable = productCashFlowNewRow.Table;
-                    productCashFlowNewRow = dataTable.NewRow();
+                    productCashFlowNewRow = productCashFlowNewRow.Table.NewRow();
                 }
                 return productCashFlowNewRow;
             }

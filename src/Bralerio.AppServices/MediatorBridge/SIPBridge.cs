@@ -106,12 +106,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         public bool SaveMasterDetail(DataRow SIPRow, DataSet chequeDetailData)
         {
             SIPBL sipMgr = null;
-            bool retValue = false;
 
             try
             {
                 sipMgr = new SIPBL(dataLib);
-                retValue = sipMgr.SaveMasterDetail(SIPRow, chequeDetailData);
+                return sipMgr.SaveMasterDetail(SIPRow, chequeDetailData);
             }
             catch
             {
@@ -121,7 +120,6 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             {
                 sipMgr = null;
             }
-            return retValue;
         }
 
         public DataTable GetMasterKeyData(string sortColumn)
@@ -146,12 +144,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         public bool DeleteMasterDetail(Object SIPID)
         {
             SIPBL sipMgr = null;
-            bool retValue = false;
 
             try
             {
                 sipMgr = new SIPBL(dataLib);
-                retValue = sipMgr.DeleteMasterDetail(SIPID);
+                return sipMgr.DeleteMasterDetail(SIPID);
             }
             catch
             {
@@ -161,7 +158,6 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             {
                 sipMgr = null;
             }
-            return retValue;
         }
 
         #endregion
