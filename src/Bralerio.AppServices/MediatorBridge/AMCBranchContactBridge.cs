@@ -65,13 +65,13 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
     }
 
-    public bool SaveMasterDetail(System.Data.DataRow amcRow, System.Data.DataSet branchContactData)
+    public bool SaveMasterDetail(System.Data.DataRow amcBranchRow, System.Data.DataSet branchContactData)
     {
       AMCBranchContactBL amcBranchBL = null;
       try
       {
         amcBranchBL = new AMCBranchContactBL(dataLib);
-        return amcBranchBL.SaveMasterDetail(amcRow, branchContactData);
+        return amcBranchBL.SaveMasterDetail(amcBranchRow, branchContactData);
       }
       catch
       {

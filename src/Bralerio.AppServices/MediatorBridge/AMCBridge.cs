@@ -65,13 +65,13 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
         }
 
-        public bool SaveMasterDetail(System.Data.DataRow amcRow, System.Data.DataSet branchContactData)
+        public bool SaveMasterDetail(System.Data.DataRow amcRow, System.Data.DataSet branchData)
         {
             AMCBL amcBL = null;
             try
             {
                 amcBL = new AMCBL(dataLib);
-                return amcBL.SaveMasterDetail(amcRow, branchContactData);
+                return amcBL.SaveMasterDetail(amcRow, branchData);
             }
             catch
             {

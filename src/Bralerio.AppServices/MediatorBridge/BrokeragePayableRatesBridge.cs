@@ -26,11 +26,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
     public bool DeleteMasterDetail(object BrokRateID)
     {
-      BrokeragePayableRatesBL brokPayableBL = null;
+      BrokeragePayableRatesBL brokPayableRatesBL = null;
       try
       {
-        brokPayableBL = new BrokeragePayableRatesBL(dataLib);
-        return brokPayableBL.DeleteMasterDetail(BrokRateID);
+        brokPayableRatesBL = new BrokeragePayableRatesBL(dataLib);
+        return brokPayableRatesBL.DeleteMasterDetail(BrokRateID);
       }
       catch
       {
@@ -38,7 +38,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokPayableRatesBL = null;
       }
 
     }
@@ -50,11 +50,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
   public DataTable GetMasterKeyData(string sortColumn)
   {
-    BrokeragePayableRatesBL brokPayableBL = null;
+    BrokeragePayableRatesBL brokPayableRatesBL = null;
     try
     {
-      brokPayableBL = new BrokeragePayableRatesBL(dataLib);
-      return brokPayableBL.GetMasterKeyData(sortColumn);
+      brokPayableRatesBL = new BrokeragePayableRatesBL(dataLib);
+      return brokPayableRatesBL.GetMasterKeyData(sortColumn);
     }
     catch
     {
@@ -62,18 +62,18 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
     }
     finally
     {
-      brokPayableBL = null;
+      brokPayableRatesBL = null;
     }
   
   }
 
     DataRow IDEMasterDetailBridge.GetMasterRow(object BrokRateID)
     {
-      BrokeragePayableRatesBL brokPayableBL = null;
+      BrokeragePayableRatesBL brokPayableRatesBL = null;
       try
       {
-        brokPayableBL = new BrokeragePayableRatesBL(dataLib);
-        return brokPayableBL.GetMasterRow(BrokRateID);
+        brokPayableRatesBL = new BrokeragePayableRatesBL(dataLib);
+        return brokPayableRatesBL.GetMasterRow(BrokRateID);
       }
       catch
       {
@@ -81,18 +81,18 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokPayableRatesBL = null;
       }
     
     }
 
-  public bool SaveMasterDetail(DataRow BrokPayableRow, DataSet BrokPayableData)
+  public bool SaveMasterDetail(DataRow brokRateRow, DataSet brokRateData)
   {
-    BrokeragePayableRatesBL brokPayableBL = null;
+    BrokeragePayableRatesBL brokPayableRatesBL = null;
     try
     {
-      brokPayableBL = new BrokeragePayableRatesBL(dataLib);
-      return brokPayableBL.SaveMasterDetail(BrokPayableRow, BrokPayableData);
+      brokPayableRatesBL = new BrokeragePayableRatesBL(dataLib);
+      return brokPayableRatesBL.SaveMasterDetail(brokRateRow, brokRateData);
     }
     catch
     {
@@ -100,7 +100,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
     }
     finally
     {
-      brokPayableBL = null;
+      brokPayableRatesBL = null;
     }
   
   }
@@ -115,11 +115,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
     public DataSet GetDetailData(object dbParams)
   {
-    BrokeragePayableRatesBL brokPayableBL = null;
+    BrokeragePayableRatesBL brokPayableRatesBL = null;
     try
     {
-      brokPayableBL = new BrokeragePayableRatesBL(dataLib);
-      return brokPayableBL.GetDetailData(dbParams);
+      brokPayableRatesBL = new BrokeragePayableRatesBL(dataLib);
+      return brokPayableRatesBL.GetDetailData(dbParams);
     }
     catch
     {
@@ -127,7 +127,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
     }
     finally
     {
-      brokPayableBL = null;
+      brokPayableRatesBL = null;
     }
   
   }

@@ -76,13 +76,13 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
     }
 
-    public System.Data.DataRow GetMasterRow(object upfrontReceivableID)
+    public System.Data.DataRow GetMasterRow(object paymentPlanID)
     {
       BrokeragePaymentPlanBL brokeragePaymentPlanBL = null;
       try
       {
         brokeragePaymentPlanBL = new BrokeragePaymentPlanBL(dataLib);
-        return brokeragePaymentPlanBL.GetMasterRow(upfrontReceivableID);
+        return brokeragePaymentPlanBL.GetMasterRow(paymentPlanID);
       }
       catch
       {
@@ -94,13 +94,13 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
     }
 
-    public bool SaveMasterDetail(System.Data.DataRow areaRow, System.Data.DataSet subAreaData)
+    public bool SaveMasterDetail(System.Data.DataRow paymentPlanRow, System.Data.DataSet paymentPlanDetailData)
     {
       BrokeragePaymentPlanBL brokeragePaymentPlanBL = null;
       try
       {
         brokeragePaymentPlanBL = new BrokeragePaymentPlanBL(dataLib);
-        return brokeragePaymentPlanBL.SaveMasterDetail( areaRow, subAreaData);
+        return brokeragePaymentPlanBL.SaveMasterDetail( paymentPlanRow, paymentPlanDetailData);
       }
       catch
       {
@@ -130,13 +130,13 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
     }
 
-    public bool DeleteMasterDetail(object upfrontReceivableID)
+    public bool DeleteMasterDetail(object paymentPlanID)
     {
       BrokeragePaymentPlanBL brokeragePaymentPlanBL = null;
       try
       {
         brokeragePaymentPlanBL = new BrokeragePaymentPlanBL(dataLib);
-        return brokeragePaymentPlanBL.DeleteMasterDetail(upfrontReceivableID);
+        return brokeragePaymentPlanBL.DeleteMasterDetail(paymentPlanID);
       }
       catch
       {

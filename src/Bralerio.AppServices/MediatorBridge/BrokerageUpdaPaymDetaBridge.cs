@@ -23,11 +23,11 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
 
     public System.Data.DataSet GetDetailData(object paymentPlanID)
     {
-      BrokerageUpdaPaymDetaBL brokPayableBL = null;
+      BrokerageUpdaPaymDetaBL brokerageUpdaPaymDetaBL = null;
       try
       {
-        brokPayableBL = new BrokerageUpdaPaymDetaBL(dataLib);
-        return brokPayableBL.GetDetailData(paymentPlanID);
+        brokerageUpdaPaymDetaBL = new BrokerageUpdaPaymDetaBL(dataLib);
+        return brokerageUpdaPaymDetaBL.GetDetailData(paymentPlanID);
       }
       catch
       {
@@ -35,17 +35,17 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokerageUpdaPaymDetaBL = null;
       }
     }
 
     public System.Data.DataSet GetDetailData()
     {
-      BrokerageUpdaPaymDetaBL brokPayableBL = null;
+      BrokerageUpdaPaymDetaBL brokerageUpdaPaymDetaBL = null;
       try
       {
-        brokPayableBL = new BrokerageUpdaPaymDetaBL(dataLib);
-        return brokPayableBL.GetDetailData();
+        brokerageUpdaPaymDetaBL = new BrokerageUpdaPaymDetaBL(dataLib);
+        return brokerageUpdaPaymDetaBL.GetDetailData();
       }
       catch
       {
@@ -53,17 +53,17 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokerageUpdaPaymDetaBL = null;
       }
     }
 
     public System.Data.DataRow GetMasterRow()
     {
-      BrokerageUpdaPaymDetaBL brokPayableBL = null;
+      BrokerageUpdaPaymDetaBL brokerageUpdaPaymDetaBL = null;
       try
       {
-        brokPayableBL = new BrokerageUpdaPaymDetaBL(dataLib);
-        return brokPayableBL.GetMasterRow();
+        brokerageUpdaPaymDetaBL = new BrokerageUpdaPaymDetaBL(dataLib);
+        return brokerageUpdaPaymDetaBL.GetMasterRow();
       }
       catch
       {
@@ -71,17 +71,17 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokerageUpdaPaymDetaBL = null;
       }
     }
 
     public System.Data.DataRow GetMasterRow(object PlanID)
     {
-      BrokerageUpdaPaymDetaBL brokPayableBL = null;
+      BrokerageUpdaPaymDetaBL brokerageUpdaPaymDetaBL = null;
       try
       {
-        brokPayableBL = new BrokerageUpdaPaymDetaBL(dataLib);
-        return brokPayableBL.GetMasterRow(PlanID);
+        brokerageUpdaPaymDetaBL = new BrokerageUpdaPaymDetaBL(dataLib);
+        return brokerageUpdaPaymDetaBL.GetMasterRow(PlanID);
       }
       catch
       {
@@ -89,17 +89,17 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokerageUpdaPaymDetaBL = null;
       }
     }
 
-    public bool SaveMasterDetail(System.Data.DataRow areaRow, System.Data.DataSet subAreaData)
+    public bool SaveMasterDetail(System.Data.DataRow paymentPlanRow, System.Data.DataSet paymentPlanDetailData)
     {
-      BrokerageUpdaPaymDetaBL brokPayableBL = null;
+      BrokerageUpdaPaymDetaBL brokerageUpdaPaymDetaBL = null;
       try
       {
-        brokPayableBL = new BrokerageUpdaPaymDetaBL(dataLib);
-        return brokPayableBL.SaveMasterDetail(areaRow, subAreaData);
+        brokerageUpdaPaymDetaBL = new BrokerageUpdaPaymDetaBL(dataLib);
+        return brokerageUpdaPaymDetaBL.SaveMasterDetail(paymentPlanRow, paymentPlanDetailData);
       }
       catch
       {
@@ -107,17 +107,17 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokerageUpdaPaymDetaBL = null;
       }
     }
 
     public System.Data.DataTable GetMasterKeyData(string sortColumn)
     {
-      BrokerageUpdaPaymDetaBL brokPayableBL = null;
+      BrokerageUpdaPaymDetaBL brokerageUpdaPaymDetaBL = null;
       try
       {
-        brokPayableBL = new BrokerageUpdaPaymDetaBL(dataLib);
-        return brokPayableBL.GetMasterKeyData(sortColumn);
+        brokerageUpdaPaymDetaBL = new BrokerageUpdaPaymDetaBL(dataLib);
+        return brokerageUpdaPaymDetaBL.GetMasterKeyData(sortColumn);
       }
       catch
       {
@@ -125,17 +125,17 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokerageUpdaPaymDetaBL = null;
       }
     }
 
     public bool DeleteMasterDetail(object PlanID)
     {
-      BrokerageUpdaPaymDetaBL brokPayableBL = null;
+      BrokerageUpdaPaymDetaBL brokerageUpdaPaymDetaBL = null;
       try
       {
-        brokPayableBL = new BrokerageUpdaPaymDetaBL(dataLib);
-        return brokPayableBL.DeleteMasterDetail(PlanID);
+        brokerageUpdaPaymDetaBL = new BrokerageUpdaPaymDetaBL(dataLib);
+        return brokerageUpdaPaymDetaBL.DeleteMasterDetail(PlanID);
       }
       catch
       {
@@ -143,7 +143,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
       }
       finally
       {
-        brokPayableBL = null;
+        brokerageUpdaPaymDetaBL = null;
       }
     }
     #endregion

@@ -25,7 +25,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             dataLibrary = dataLib;
         }
 
-        #region ICommissionBridge Members
+        #region IDEMasterDetailBridge Members
 
         public DataSet GetLookUpViewData(Bralerio.Shared.DBParameters parameters)
         {

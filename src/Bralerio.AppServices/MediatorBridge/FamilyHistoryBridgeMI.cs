@@ -25,7 +25,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             dataLib = dataLibrary;
         }
 
-        #region IFamilyHistoryBridge Members
+        #region IDEMasterDetailBridge Members
 
         public System.Data.DataSet GetLookUpViewData(Bralerio.Shared.DBParameters parameters)
         {
@@ -87,12 +87,12 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
         }
 
-      public bool SaveMasterDetail(DataRow histRow, DataSet hitoryData)
+      public bool SaveMasterDetail(DataRow histRow, DataSet historyData)
         {
             try
             {
                 CreateBLInstance();
-                return familyHistoryBL.SaveMasterDetail(histRow, hitoryData);
+                return familyHistoryBL.SaveMasterDetail(histRow, historyData);
             }
             catch
             {

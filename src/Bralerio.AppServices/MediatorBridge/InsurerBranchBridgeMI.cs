@@ -8,7 +8,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
     public class InsurerBranchBridgeMI :IDEMasterDetailBridgeExtended
     {
 
-        InsurerBranchBLMI insuBL = null;
+        InsurerBranchBLMI insuBranchBL = null;
         private DataLib dataLibrary = null;
 
         public InsurerBranchBridgeMI(DataLib dataLib)
@@ -34,7 +34,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             try
             {
                 CreateBLInstance();
-                return insuBL.DeleteMasterDetail(primaryKey);
+                return insuBranchBL.DeleteMasterDetail(primaryKey);
             }
             catch
             {
@@ -52,7 +52,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             try
             {
                 CreateBLInstance();
-                return insuBL.GetDetailData(primaryKey);
+                return insuBranchBL.GetDetailData(primaryKey);
             }
             catch
             {
@@ -75,7 +75,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             try
             {
                 CreateBLInstance();
-                return insuBL.GetMasterRow(primaryKey);
+                return insuBranchBL.GetMasterRow(primaryKey);
             }
             catch
             {
@@ -88,7 +88,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             try
             {
                 CreateBLInstance();
-                return insuBL.SaveMasterDetail(masterRow, detailData);
+                return insuBranchBL.SaveMasterDetail(masterRow, detailData);
             }
             catch
             {
@@ -102,9 +102,9 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         {
             try
             {
-                if (insuBL == null)
+                if (insuBranchBL == null)
                 {
-                    insuBL = new InsurerBranchBLMI(dataLibrary);
+                    insuBranchBL = new InsurerBranchBLMI(dataLibrary);
                 }
             }
             catch

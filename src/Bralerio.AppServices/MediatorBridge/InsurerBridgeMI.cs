@@ -97,12 +97,12 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
         }
 
-        public bool SaveMasterDetail(DataRow insuRow, DataSet branchContactData)
+        public bool SaveMasterDetail(DataRow insuRow, DataSet branchData)
         {
             try
             {
                 CreateBLInstance();
-                return insuBL.SaveMasterDetail(insuRow, branchContactData);
+                return insuBL.SaveMasterDetail(insuRow, branchData);
             }
             catch
             {

@@ -83,12 +83,12 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
         }
 
-        public bool SaveMasterDetail(DataRow histRow, DataSet hitoryData)
+        public bool SaveMasterDetail(DataRow histRow, DataSet historyData)
         {
             try
             {
                 CreateBLInstance();
-                return medicalHistoryBL.SaveMasterDetail(histRow, hitoryData);
+                return medicalHistoryBL.SaveMasterDetail(histRow, historyData);
             }
             catch
             {

@@ -112,7 +112,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
         }
 
-        public System.Boolean SaveMasterDetail(DataRow currentRow, DataSet prinBrokerDetailData)
+        public System.Boolean SaveMasterDetail(DataRow prinBrokerBranchRow, DataSet branchContactData)
         {
             PrincipalBrokerBranchContactBL prinBrokerBranchContactBLLib = null;
 
@@ -120,7 +120,7 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             {
                 prinBrokerBranchContactBLLib = new PrincipalBrokerBranchContactBL(dataLib);
 
-                return (prinBrokerBranchContactBLLib.SaveMasterDetail(currentRow, prinBrokerDetailData));
+                return (prinBrokerBranchContactBLLib.SaveMasterDetail(prinBrokerBranchRow, branchContactData));
             }
             catch
             {

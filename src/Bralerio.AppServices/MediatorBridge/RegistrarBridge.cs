@@ -110,16 +110,16 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <summary>
         /// To save(insert or update) data of registrar and registrar branch contact table
         /// </summary>
-        /// <param name="registerRow"></param>
+        /// <param name="registrarRow"></param>
         /// <param name="branchContactData"></param>
         /// <returns>True or False</returns>
-        public bool SaveMasterDetail(DataRow registerRow, DataSet branchContactData)
+        public bool SaveMasterDetail(DataRow registrarRow, DataSet branchContactData)
         {
             RegistrarBL registrarMgr = null;
             try
             {
                 registrarMgr = new RegistrarBL(dataLib);
-                return registrarMgr.SaveMasterDetail(registerRow, branchContactData);
+                return registrarMgr.SaveMasterDetail(registrarRow, branchContactData);
             }
             catch
             {

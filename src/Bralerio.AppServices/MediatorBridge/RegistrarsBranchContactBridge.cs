@@ -108,16 +108,16 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// <summary>
         /// To save(insert or update) data of Registrars Branch Contact and Registrars Table
         /// </summary>
-        /// <param name="registerRow"></param>
+        /// <param name="registrarBranchRow"></param>
         /// <param name="branchContactData"></param>
         /// <returns>True or False</returns>
-        public bool SaveMasterDetail(DataRow registerRow, DataSet branchContactData)
+        public bool SaveMasterDetail(DataRow registrarBranchRow, DataSet branchContactData)
         {
             RegistrarBranchContactBL regBranchMgr = null;
             try
             {
                 regBranchMgr = new RegistrarBranchContactBL(dataLib);
-                return regBranchMgr.SaveMasterDetail(registerRow, branchContactData);
+                return regBranchMgr.SaveMasterDetail(registrarBranchRow, branchContactData);
             }
             catch
             {

@@ -100,18 +100,18 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
         /// Method to save(insert, update) a new record in both Master and detailtable.
         /// If the record does not exists already, it will be created, otherwise updated
         /// </summary>
-        /// <param name="BrokPayableRow"></param>
-        ///  <param name="BrokPayableData"></param>
+        /// <param name="saleChanTieRow"></param>
+        ///  <param name="saleChanTieData"></param>
         /// <returns>
         /// True or False
         /// </returns>
-        public bool SaveMasterDetail(System.Data.DataRow BrokPayableRow, System.Data.DataSet BrokPayableData)
+        public bool SaveMasterDetail(System.Data.DataRow saleChanTieRow, System.Data.DataSet saleChanTieData)
         {
             SaleChanMappBL saleChanMgr = null;
             try
             {
                 saleChanMgr = new SaleChanMappBL(dataLib);
-                return saleChanMgr.SaveMasterDetail(BrokPayableRow, BrokPayableData);
+                return saleChanMgr.SaveMasterDetail(saleChanTieRow, saleChanTieData);
             }
             catch
             {

@@ -93,13 +93,13 @@ namespace Bralerio.AppServices.MediatorBridge.VMGold.MF
             }
         }
 
-        public bool SaveMasterDetail(DataRow areaRow, DataSet subAreaData)
+        public bool SaveMasterDetail(DataRow upfrontReceivableRow, DataSet upfrontReceivableDetailData)
         {
             UpfrontReceivableBL blObj = null;
             try
             {
                 blObj = new UpfrontReceivableBL(this.dataLib);
-                return blObj.SaveMasterDetail(areaRow, subAreaData);
+                return blObj.SaveMasterDetail(upfrontReceivableRow, upfrontReceivableDetailData);
             }
             catch
             {
